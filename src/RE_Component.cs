@@ -90,6 +90,7 @@ namespace CS.Base.RobotDesign
         public RE_Component Clone()
         {
             RE_Component aClone = new RE_Component();
+            aClone.Component = _Component;
             aClone.InOut = _InOut;
             aClone.Max = _Max;
             aClone.Min = _Min;

@@ -39,6 +39,25 @@ public class RE_ComponentTests
         Assert.Equal(COMPONENT_ENUM.Chassis, chassis.Parent);
     }
 
+    [Fact]
+    public void CloneKeepsTheTypeAndCopiesTheDesigns()
+    {
+        RE_Component joint = Make(COMPONENT_ENUM.Chassis_HingJoint);
+        RE_Component copy = joint.Clone();
+        Assert.Equal(COMPONENT_ENUM.Chassis_HingJoint, copy.Component);
+        Assert.Equal(ComponentCategory.Linker, copy.GetCategory());
+        Assert.NotNull(copy.Linker);
+        Assert.NotSame(joint.Linker, copy.Linker);
+        Assert.NotSame(joint.Sensor, copy.Sensor);
+        RE_Component wheel = Make(COMPONENT_ENUM.CasterWheel);
+        Assert.NotSame(wheel.Wheel, wheel.Clone().Wheel);
+
+        RE_Component bare = new RE_Component().Clone();
+        Assert.Null(bare.Linker);
+        Assert.Null(bare.Wheel);
+        Assert.Null(bare.Sensor);
+    }
+
     [Theory]
     [InlineData(COMPONENT_ENUM.LED_Team, ComponentCategory.Sensor)]
     [InlineData(COMPONENT_ENUM.CasterWheel, ComponentCategory.Wheel)]

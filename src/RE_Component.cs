@@ -91,6 +91,8 @@ namespace CS.Base.RobotDesign
         {
             RE_Component aClone = new RE_Component();
             aClone.Component = _Component;
+            aClone.Name1 = _Name1;
+            aClone.bExisting = _bExisting;
             aClone.InOut = _InOut;
             aClone.Max = _Max;
             aClone.Min = _Min;

@@ -43,8 +43,11 @@ public class RE_ComponentTests
     public void CloneKeepsTheTypeAndCopiesTheDesigns()
     {
         RE_Component joint = Make(COMPONENT_ENUM.Chassis_HingJoint);
+        joint.bExisting = true;
         RE_Component copy = joint.Clone();
         Assert.Equal(COMPONENT_ENUM.Chassis_HingJoint, copy.Component);
+        Assert.Equal("Chassis_HingJoint", copy.Name1);
+        Assert.True(copy.bExisting);
         Assert.Equal(ComponentCategory.Linker, copy.GetCategory());
         Assert.NotNull(copy.Linker);
         Assert.NotSame(joint.Linker, copy.Linker);

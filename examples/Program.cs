@@ -48,6 +48,4 @@ namespace CS.Base.RobotDesign
             Application.Run(form);
         }
     }
-
-    // End of Program
 }

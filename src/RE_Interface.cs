@@ -28,6 +28,4 @@ namespace CS.Base.RobotDesign
         [System.Xml.Serialization.XmlArrayItem("RE_Component", typeof(RE_Component))]
         public List<RE_Component> Components = new List<RE_Component>();
     }
-
-    // End of RE_Interface
 }

@@ -32,6 +32,4 @@ namespace CS.Base.RobotDesign
             return (SensorDesign)MemberwiseClone();
         }
     }
-
-    // End of RobotDesigns
 }

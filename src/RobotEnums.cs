@@ -41,6 +41,4 @@ namespace CS.Base.RobotDesign
         Wheel,
         Linker
     }
-
-    // End of RobotEnums
 }
